@@ -199,7 +199,7 @@ namespace AutoUpdate
             Application.Exit();
             Process processStartProgram = new Process();
 
-            processStartProgram.StartInfo = new ProcessStartInfo(Application.StartupPath + "\\会计考试系统.exe");
+            processStartProgram.StartInfo = new ProcessStartInfo(Application.StartupPath + "/会计考试系统.exe");
 
             processStartProgram.Start();
         }
