@@ -149,6 +149,9 @@ namespace VALLEMEX.Common
             // BodyFont later does not change the header font.
             m_oColumnHeaderFont = m_oBodyFont;
             m_oPrintDoc = new PrintDocument();
+            m_oPrintDoc.PrintPage += new PrintPageEventHandler(PrintPage);
+            m_oPrintDoc.BeginPrint += new PrintEventHandler(BeginPrint);
+            m_oPrintDoc.EndPrint += new PrintEventHandler(EndPrint);
             m_nPrintWidth = 0;
             m_nPrintHeight = 0;
             m_nPageCount = 0;
@@ -255,8 +258,11 @@ namespace VALLEMEX.Common
             }
             pd.AllowSomePages = true;
 
-            // The dialog is configured but never shown, so FromPage and ToPage keep the values set
-            // above and this always equals the computed page total.
+            // Nothing prints when the dialog is cancelled; otherwise the pages chosen in it print.
+            if (pd.ShowDialog() != DialogResult.OK)
+            {
+                return false;
+            }
             m_nPageCount = pd.PrinterSettings.ToPage - pd.PrinterSettings.FromPage + 1;
             if (pd.PrinterSettings.FromPage > 1)
             {
@@ -434,6 +440,40 @@ namespace VALLEMEX.Common
         {
         }
 
+        private void tsmiPrint_Click(object sender, EventArgs e)
+        {
+            // The printable area is the page less its margins, in hundredths of an inch.
+            PageSettings ps = m_oPrintDoc.DefaultPageSettings;
+            int nPageWidth = ps.Landscape ? ps.PaperSize.Height : ps.PaperSize.Width;
+            int nPageHeight = ps.Landscape ? ps.PaperSize.Width : ps.PaperSize.Height;
+            m_nPrintWidth = nPageWidth - ps.Margins.Left - ps.Margins.Right;
+            m_nPrintHeight = nPageHeight - ps.Margins.Top - ps.Margins.Bottom;
+            if (!InitPrintPageNumber(ps.Margins))
+            {
+                return;
+            }
+            if (m_bIsPreview)
+            {
+                // Mono's print dialog leaves a printer controller on the document, which its
+                // preview would print through; the standard one lets the preview draw the pages.
+                m_oPrintDoc.PrintController = new StandardPrintController();
+                PrintPreviewDialog ppd = new PrintPreviewDialog();
+                ppd.Document = m_oPrintDoc;
+                ppd.ShowDialog();
+            }
+            else
+            {
+                m_oPrintDoc.Print();
+            }
+        }
+
+        private void tsmiPrintSet_Click(object sender, EventArgs e)
+        {
+            PageSetupDialog psd = new PageSetupDialog();
+            psd.Document = m_oPrintDoc;
+            psd.ShowDialog();
+        }
+
         private void CenterText(Graphics g, string t, Font f, Brush b, RectangleF rect)
         {
             StringFormat sf = new StringFormat();
@@ -594,6 +634,7 @@ namespace VALLEMEX.Common
             if (dt == null)
                 return;
 
+            AddTotalRow(dt, strs);
             dtData = dt;
 
             BindData();
@@ -712,6 +753,20 @@ namespace VALLEMEX.Common
             this.tsmiExport.Name = "tsmiExport";
             this.tsmiExport.Size = new System.Drawing.Size(148, 22);
             this.tsmiExport.Text = "导出到";
+            // 
+            // tsmiPrint
+            // 
+            this.tsmiPrint.Name = "tsmiPrint";
+            this.tsmiPrint.Size = new System.Drawing.Size(148, 22);
+            this.tsmiPrint.Text = "打印";
+            this.tsmiPrint.Click += new System.EventHandler(this.tsmiPrint_Click);
+            // 
+            // tsmiPrintSet
+            // 
+            this.tsmiPrintSet.Name = "tsmiPrintSet";
+            this.tsmiPrintSet.Size = new System.Drawing.Size(148, 22);
+            this.tsmiPrintSet.Text = "打印设置";
+            this.tsmiPrintSet.Click += new System.EventHandler(this.tsmiPrintSet_Click);
             // 
             // PrintAbleListView
             // 
