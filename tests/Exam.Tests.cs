@@ -1,0 +1,221 @@
+using System;
+using System.Data;
+using System.Data.SQLite;
+using System.Diagnostics;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using VALLEMEX.Common;
+using WindowsApplication;
+using WindowsApplication.TForm;
+using Xunit;
+
+/// <summary>
+/// The exam program's windows as its Program.Main joins them, each test on a fresh exam database
+/// made from the shipped schema.
+/// </summary>
+public class ExamTests
+{
+	public ExamTests()
+	{
+		File.Delete(SQLiteDBHelper.DBFile);
+	}
+
+	static T Field<T>(object target, string name)
+	{
+		return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
+	}
+
+	static void Call(object target, string name, params object[] args)
+	{
+		target.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
+	}
+
+	static string Score(string tno)
+	{
+		return (string)new SQLiteDBHelper().ExecuteScalar("select tscore from kaoshifengshu where tno=@tno", new SQLiteParameter[] { new SQLiteParameter("@tno", tno) });
+	}
+
+	static void SetScore(string tno, string score)
+	{
+		new SQLiteDBHelper().ExecuteNonQuery("update kaoshifengshu set tscore=@tscore where tno=@tno", new SQLiteParameter[] { new SQLiteParameter("@tscore", score), new SQLiteParameter("@tno", tno) });
+	}
+
+	static void AddPaper1Question4Voucher()
+	{
+		new SQLiteDBHelper().ExecuteNonQuery("insert into jizhangpingzheng (riqi, kemu1, kemu2, kemu3, jiefangjine1, daifangjine2, daifangjine3) values (@riqi, @kemu1, @kemu2, @kemu3, @jie1, @dai2, @dai3)", new SQLiteParameter[] {
+			new SQLiteParameter("@riqi", "2015-01-28"), new SQLiteParameter("@kemu1", "1001库存现金"), new SQLiteParameter("@kemu2", "6001主营业务收入"),
+			new SQLiteParameter("@kemu3", "22210102销项税额"), new SQLiteParameter("@jie1", "5850"), new SQLiteParameter("@dai2", "5000"), new SQLiteParameter("@dai3", "850") });
+	}
+
+	/// <summary>Runs open, which shows a modal dialog, and acts on that dialog from inside its loop.</summary>
+	static void WithDialog<T>(Action open, Action<T> act) where T : Form
+	{
+		Timer timer = new Timer();
+		timer.Interval = 100;
+		timer.Tick += delegate
+		{
+			foreach (Form form in Application.OpenForms)
+			{
+				if (form is T && form.Visible)
+				{
+					timer.Stop();
+					act((T)form);
+					return;
+				}
+			}
+		};
+		timer.Start();
+		open();
+		timer.Dispose();
+	}
+
+	static Form_Anaysis Grade(string paper, string question)
+	{
+		Form_Anaysis form = new Form_Anaysis();
+		form.Cpager = paper;
+		form.Cno = question;
+		form.Show();
+		return form;
+	}
+
+	[Fact]
+	public void Start_ListsFifteenQuestionsAtZeroWithTheirTotal()
+	{
+		Form_Main main = new Form_Main();
+		main.Show();
+		PrintAbleListView list = Field<PrintAbleListView>(main, "listView_score");
+
+		Assert.Equal(16, list.Items.Count);
+		Assert.Equal("1", list.Items[0].Text);
+		Assert.Equal("15", list.Items[14].Text);
+		Assert.All(new[] { 0, 7, 14 }, i => Assert.Equal("0", list.Items[i].SubItems[1].Text));
+		Assert.Equal("合 计", list.Items[15].Text);
+		Assert.Equal("0", list.Items[15].SubItems[1].Text);
+		main.Close();
+	}
+
+	[Fact]
+	public void DoubleClickQuestion_GradesTheChosenPaper_SavesTheScore_AndRelistsIt()
+	{
+		AddPaper1Question4Voucher();
+		Form_Main main = new Form_Main();
+		main.Show();
+		PrintAbleListView list = Field<PrintAbleListView>(main, "listView_score");
+		list.Items[3].Selected = true;
+		string score = null, notes = null;
+
+		WithDialog<Form_Anaysis>(() => Call(main, "listView_score_DoubleClick", main, EventArgs.Empty), delegate(Form_Anaysis form)
+		{
+			score = Field<Label>(form, "label_score").Text;
+			notes = Field<TextBox>(form, "textBox1").Text;
+			Assert.NotNull(Field<PictureBox>(form, "pictureBox1").Image);
+			form.Close();
+		});
+
+		Assert.Equal("4", score);
+		Assert.Contains("记账凭证增加成功", notes);
+		Assert.Equal("4", Score("4"));
+		Assert.Equal("4", list.Items[3].SubItems[1].Text);
+		Assert.Equal("4", list.Items[15].SubItems[1].Text);
+		main.Close();
+	}
+
+	[Fact]
+	public void Grade_WithoutTheAnswerRows_ScoresAndSavesZero()
+	{
+		SetScore("4", "4");
+		Form_Anaysis form = Grade("1", "4");
+
+		Assert.Equal("0", Field<Label>(form, "label_score").Text);
+		Assert.Contains("记账凭证增加失败", Field<TextBox>(form, "textBox1").Text);
+		Assert.NotNull(Field<PictureBox>(form, "pictureBox1").Image);
+		Assert.Equal("0", Score("4"));
+		form.Close();
+	}
+
+	[Fact]
+	public void Grade_PaperOutOfRange_ShowsZeroAndSavesNothing()
+	{
+		SetScore("1", "4");
+		Form_Anaysis form = Grade("6", "1");
+
+		Assert.Equal("0", Field<Label>(form, "label_score").Text);
+		Assert.Equal("", Field<TextBox>(form, "textBox1").Text);
+		Assert.Equal("4", Score("1"));
+		form.Close();
+	}
+
+	[Fact]
+	public void Grade_EveryPaperAndQuestion_RunsAgainstTheShippedSchema()
+	{
+		for (int paper = 1; paper <= 5; paper++)
+		{
+			for (int question = 1; question <= 15; question++)
+			{
+				Form_Anaysis form = new Form_Anaysis();
+				form.Cpager = paper.ToString();
+				form.Cno = question.ToString();
+				Call(form, "Form_Anaysis_Load", form, EventArgs.Empty);
+
+				Assert.Equal("0", Field<Label>(form, "label_score").Text);
+				Assert.NotEqual("", Field<TextBox>(form, "textBox1").Text);
+				form.Dispose();
+			}
+		}
+	}
+
+	[Fact]
+	public void DemoVideo_ClosesTheWindow_AndRunsTheQuestionsPlayer()
+	{
+		string folder = Application.StartupPath + "/video/第2试卷/";
+		Directory.CreateDirectory(folder);
+		File.WriteAllText(folder + "第7题.exe", "#!/bin/sh\necho played > \"$(dirname \"$0\")/played.txt\"\n");
+		Process.Start("chmod", "+x \"" + folder + "第7题.exe\"").WaitForExit();
+		try
+		{
+			Form_Anaysis form = Grade("2", "7");
+			Call(form, "linkLabel1_LinkClicked", form, null);
+
+			Assert.True(form.IsDisposed);
+			Assert.True(File.Exists(folder + "played.txt"));
+		}
+		finally
+		{
+			Directory.Delete(Application.StartupPath + "/video", true);
+		}
+	}
+
+	[Fact]
+	public void SubjectPicker_OkTakesTheSelectedSubject_OtherwiseTheBoxKeepsItsText()
+	{
+		Form_Main main = new Form_Main();
+		main.Show();
+		TextBox box = Field<TextBox>(main, "textBox_kemu");
+		Action open = () => Call(main, "button_kemu_Click", main, EventArgs.Empty);
+
+		WithDialog<对话框_会计科目>(open, delegate(对话框_会计科目 dialog)
+		{
+			TreeView tree = Field<TreeView>(dialog, "treeView1");
+			tree.SelectedNode = tree.Nodes[0].Nodes[0];
+			Field<Button>(dialog, "button2").PerformClick();
+		});
+		Assert.Equal("1001库存现金", box.Text);
+
+		WithDialog<对话框_会计科目>(open, delegate(对话框_会计科目 dialog)
+		{
+			TreeView tree = Field<TreeView>(dialog, "treeView1");
+			tree.SelectedNode = tree.Nodes[0].Nodes[1];
+			Field<Button>(dialog, "button3").PerformClick();
+		});
+		Assert.Equal("1001库存现金", box.Text);
+
+		WithDialog<对话框_会计科目>(open, delegate(对话框_会计科目 dialog)
+		{
+			Field<TreeView>(dialog, "treeView1").SelectedNode = null;
+			Field<Button>(dialog, "button2").PerformClick();
+		});
+		Assert.Equal("1001库存现金", box.Text);
+		main.Close();
+	}
+}

@@ -1,0 +1,106 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.Reflection;
+using System.Windows.Forms;
+using VALLEMEX.Common;
+using Xunit;
+
+public class PrintAbleListViewTests
+{
+	static PrintAbleListView ScoreList()
+	{
+		PrintAbleListView list = new PrintAbleListView();
+		list.Columns.Add("题号", 150);
+		list.Columns.Add("得分", 150).Tag = "tscore";
+		return list;
+	}
+
+	static DataTable Scores(params string[] scores)
+	{
+		DataTable dt = new DataTable();
+		dt.Columns.Add("tno");
+		dt.Columns.Add("tscore");
+		for (int i = 0; i < scores.Length; i++)
+		{
+			dt.Rows.Add((i + 1).ToString(), scores[i]);
+		}
+		return dt;
+	}
+
+	static void SetField(object target, string name, object value)
+	{
+		typeof(PrintAbleListView).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(target, value);
+	}
+
+	[Fact]
+	public void TotalRow_SumsTheNamedColumns_UnderTheLabel_Once()
+	{
+		PrintAbleListView list = ScoreList();
+		DataTable dt = Scores("4", "2.5", "", "x");
+
+		list.BindDataTable(dt, new string[] { "tno", "tscore" });
+		list.BindDataTable(dt, new string[] { "tno", "tscore" });
+
+		Assert.Equal(5, list.Items.Count);
+		Assert.Equal("合 计", list.Items[4].Text);
+		Assert.Equal("6.5", list.Items[4].SubItems[1].Text);
+	}
+
+	[Fact]
+	public void TotalRow_NoneOnAnEmptyTable()
+	{
+		PrintAbleListView list = ScoreList();
+
+		list.BindDataTable(Scores(), new string[] { "tno", "tscore" });
+
+		Assert.Empty(list.Items);
+	}
+
+	[Fact]
+	public void Binding_FirstColumnFromTheTable_OthersFromTheirTag_IdIntoTag()
+	{
+		PrintAbleListView list = new PrintAbleListView();
+		list.Columns.Add("科目");
+		list.Columns.Add("余额").Tag = "yue";
+		DataTable dt = new DataTable();
+		dt.Columns.Add("mingcheng");
+		dt.Columns.Add("ID");
+		dt.Columns.Add("yue");
+		dt.Rows.Add("1001库存现金", "7", "5850");
+
+		list.BindDataTable(dt);
+
+		Assert.Equal("1001库存现金", list.Items[0].Text);
+		Assert.Equal("5850", list.Items[0].SubItems[1].Text);
+		Assert.Equal("7", list.Items[0].Tag);
+	}
+
+	[Fact]
+	public void Print_LongListRunsOverSeveralPages_PrintingEveryRow()
+	{
+		PrintAbleListView list = ScoreList();
+		string[] scores = new string[200];
+		for (int i = 0; i < scores.Length; i++)
+		{
+			scores[i] = "4";
+		}
+		list.BindDataTable(Scores(scores), new string[] { "tno", "tscore" });
+		// The layout that the print menu works out from an A4 page, as its dialog would leave it.
+		SetField(list, "m_nPrintHeight", 969);
+		SetField(list, "m_oHeaderRect", new Rectangle(100, 100, 300, 22));
+		SetField(list, "m_oBodyRect", new Rectangle(100, 124, 300, 911));
+		SetField(list, "m_oTailRect", new Rectangle(100, 1039, 300, 30));
+		PrintDocument doc = (PrintDocument)typeof(PrintAbleListView).GetField("m_oPrintDoc", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(list);
+		PreviewPrintController preview = new PreviewPrintController();
+		doc.PrintController = preview;
+
+		doc.Print();
+
+		int pages = preview.GetPreviewPageInfo().Length;
+		Assert.InRange(pages, 3, 10);
+		Assert.Equal(201, (int)typeof(PrintAbleListView).GetField("m_nCurPrintItem", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(list));
+		Assert.Equal(pages + 1, (int)typeof(PrintAbleListView).GetField("m_nFromPage", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(list));
+	}
+}
