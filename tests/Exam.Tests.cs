@@ -4,6 +4,7 @@ using System.Data.SQLite;
 using System.Diagnostics;
 using System.IO;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using VALLEMEX.Common;
 using WindowsApplication;
@@ -48,10 +49,38 @@ public class ExamTests
 			new SQLiteParameter("@kemu3", "22210102销项税额"), new SQLiteParameter("@jie1", "5850"), new SQLiteParameter("@dai2", "5000"), new SQLiteParameter("@dai3", "850") });
 	}
 
+	/// <summary>
+	/// Runs a test that shows modal dialogs on a thread of its own: a finished update's
+	/// Application.Exit leaves a quit message on the pool thread it ran on, which would end a
+	/// modal loop there at once.
+	/// </summary>
+	static void OnOwnThread(Action test)
+	{
+		Exception error = null;
+		Thread thread = new Thread(delegate()
+		{
+			try
+			{
+				test();
+			}
+			catch (Exception e)
+			{
+				error = e;
+			}
+		});
+		thread.SetApartmentState(ApartmentState.STA);
+		thread.Start();
+		thread.Join();
+		if (error != null)
+		{
+			throw error;
+		}
+	}
+
 	/// <summary>Runs open, which shows a modal dialog, and acts on that dialog from inside its loop.</summary>
 	static void WithDialog<T>(Action open, Action<T> act) where T : Form
 	{
-		Timer timer = new Timer();
+		System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
 		timer.Interval = 100;
 		timer.Tick += delegate
 		{
@@ -98,27 +127,30 @@ public class ExamTests
 	[Fact]
 	public void DoubleClickQuestion_GradesTheChosenPaper_SavesTheScore_AndRelistsIt()
 	{
-		AddPaper1Question4Voucher();
-		Form_Main main = new Form_Main();
-		main.Show();
-		PrintAbleListView list = Field<PrintAbleListView>(main, "listView_score");
-		list.Items[3].Selected = true;
-		string score = null, notes = null;
-
-		WithDialog<Form_Anaysis>(() => Call(main, "listView_score_DoubleClick", main, EventArgs.Empty), delegate(Form_Anaysis form)
+		OnOwnThread(delegate()
 		{
-			score = Field<Label>(form, "label_score").Text;
-			notes = Field<TextBox>(form, "textBox1").Text;
-			Assert.NotNull(Field<PictureBox>(form, "pictureBox1").Image);
-			form.Close();
-		});
+			AddPaper1Question4Voucher();
+			Form_Main main = new Form_Main();
+			main.Show();
+			PrintAbleListView list = Field<PrintAbleListView>(main, "listView_score");
+			list.Items[3].Selected = true;
+			string score = null, notes = null;
 
-		Assert.Equal("4", score);
-		Assert.Contains("记账凭证增加成功", notes);
-		Assert.Equal("4", Score("4"));
-		Assert.Equal("4", list.Items[3].SubItems[1].Text);
-		Assert.Equal("4", list.Items[15].SubItems[1].Text);
-		main.Close();
+			WithDialog<Form_Anaysis>(() => Call(main, "listView_score_DoubleClick", main, EventArgs.Empty), delegate(Form_Anaysis form)
+			{
+				score = Field<Label>(form, "label_score").Text;
+				notes = Field<TextBox>(form, "textBox1").Text;
+				Assert.NotNull(Field<PictureBox>(form, "pictureBox1").Image);
+				form.Close();
+			});
+
+			Assert.Equal("4", score);
+			Assert.Contains("记账凭证增加成功", notes);
+			Assert.Equal("4", Score("4"));
+			Assert.Equal("4", list.Items[3].SubItems[1].Text);
+			Assert.Equal("4", list.Items[15].SubItems[1].Text);
+			main.Close();
+		});
 	}
 
 	[Fact]
@@ -189,33 +221,36 @@ public class ExamTests
 	[Fact]
 	public void SubjectPicker_OkTakesTheSelectedSubject_OtherwiseTheBoxKeepsItsText()
 	{
-		Form_Main main = new Form_Main();
-		main.Show();
-		TextBox box = Field<TextBox>(main, "textBox_kemu");
-		Action open = () => Call(main, "button_kemu_Click", main, EventArgs.Empty);
-
-		WithDialog<对话框_会计科目>(open, delegate(对话框_会计科目 dialog)
+		OnOwnThread(delegate()
 		{
-			TreeView tree = Field<TreeView>(dialog, "treeView1");
-			tree.SelectedNode = tree.Nodes[0].Nodes[0];
-			Field<Button>(dialog, "button2").PerformClick();
-		});
-		Assert.Equal("1001库存现金", box.Text);
+			Form_Main main = new Form_Main();
+			main.Show();
+			TextBox box = Field<TextBox>(main, "textBox_kemu");
+			Action open = () => Call(main, "button_kemu_Click", main, EventArgs.Empty);
 
-		WithDialog<对话框_会计科目>(open, delegate(对话框_会计科目 dialog)
-		{
-			TreeView tree = Field<TreeView>(dialog, "treeView1");
-			tree.SelectedNode = tree.Nodes[0].Nodes[1];
-			Field<Button>(dialog, "button3").PerformClick();
-		});
-		Assert.Equal("1001库存现金", box.Text);
+			WithDialog<对话框_会计科目>(open, delegate(对话框_会计科目 dialog)
+			{
+				TreeView tree = Field<TreeView>(dialog, "treeView1");
+				tree.SelectedNode = tree.Nodes[0].Nodes[0];
+				Field<Button>(dialog, "button2").PerformClick();
+			});
+			Assert.Equal("1001库存现金", box.Text);
 
-		WithDialog<对话框_会计科目>(open, delegate(对话框_会计科目 dialog)
-		{
-			Field<TreeView>(dialog, "treeView1").SelectedNode = null;
-			Field<Button>(dialog, "button2").PerformClick();
+			WithDialog<对话框_会计科目>(open, delegate(对话框_会计科目 dialog)
+			{
+				TreeView tree = Field<TreeView>(dialog, "treeView1");
+				tree.SelectedNode = tree.Nodes[0].Nodes[1];
+				Field<Button>(dialog, "button3").PerformClick();
+			});
+			Assert.Equal("1001库存现金", box.Text);
+
+			WithDialog<对话框_会计科目>(open, delegate(对话框_会计科目 dialog)
+			{
+				Field<TreeView>(dialog, "treeView1").SelectedNode = null;
+				Field<Button>(dialog, "button2").PerformClick();
+			});
+			Assert.Equal("1001库存现金", box.Text);
+			main.Close();
 		});
-		Assert.Equal("1001库存现金", box.Text);
-		main.Close();
 	}
 }
