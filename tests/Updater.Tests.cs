@@ -34,6 +34,7 @@ public class UpdaterTests : IDisposable
 	{
 		File.Delete(Install + "考试说明.txt");
 		File.Delete(Install + "image/logo.jpg");
+		File.Delete(Install + "mbdatafiles/data/kaoshi.db");
 		if (Directory.Exists(Install + "temp"))
 		{
 			Directory.Delete(Install + "temp", true);
@@ -119,9 +120,13 @@ public class UpdaterTests : IDisposable
 		};
 	}
 
-	/// <summary>Waits for the program that a finished update starts from the install folder and ends it.</summary>
+	/// <summary>
+	/// Waits for the program that a finished update starts from the install folder to open its
+	/// exam database there, and ends it.
+	/// </summary>
 	static void StopStartedProgram()
 	{
+		WaitFor(() => File.Exists(Install + "mbdatafiles/data/kaoshi.db"));
 		WaitFor(delegate
 		{
 			Process pkill = Process.Start("pkill", "-f \"" + Install + "会计考试系统.exe\"");
