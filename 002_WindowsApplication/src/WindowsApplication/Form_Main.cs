@@ -1,6 +1,3 @@
-using System;
-using System.Windows.Forms;
-using VALLEMEX.Common;
 using WindowsApplication.TForm;
 
 namespace WindowsApplication
