@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.SQLite;
 using System.Diagnostics;
 using System.IO;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using VALLEMEX.Common;
@@ -20,16 +19,6 @@ public class ExamTests
 	public ExamTests()
 	{
 		File.Delete(SQLiteDBHelper.DBFile);
-	}
-
-	static T Field<T>(object target, string name)
-	{
-		return (T)target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
-	}
-
-	static void Call(object target, string name, params object[] args)
-	{
-		target.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
 	}
 
 	static string Score(string tno)
@@ -113,7 +102,7 @@ public class ExamTests
 	{
 		Form_Main main = new Form_Main();
 		main.Show();
-		PrintAbleListView list = Field<PrintAbleListView>(main, "listView_score");
+		PrintAbleListView list = Private.Field<PrintAbleListView>(main, "listView_score");
 
 		Assert.Equal(16, list.Items.Count);
 		Assert.Equal("1", list.Items[0].Text);
@@ -132,15 +121,15 @@ public class ExamTests
 			AddPaper1Question4Voucher();
 			Form_Main main = new Form_Main();
 			main.Show();
-			PrintAbleListView list = Field<PrintAbleListView>(main, "listView_score");
+			PrintAbleListView list = Private.Field<PrintAbleListView>(main, "listView_score");
 			list.Items[3].Selected = true;
 			string score = null, notes = null;
 
-			WithDialog<Form_Anaysis>(() => Call(main, "listView_score_DoubleClick", main, EventArgs.Empty), delegate(Form_Anaysis form)
+			WithDialog<Form_Anaysis>(() => Private.Call(main, "listView_score_DoubleClick", main, EventArgs.Empty), delegate(Form_Anaysis form)
 			{
-				score = Field<Label>(form, "label_score").Text;
-				notes = Field<TextBox>(form, "textBox1").Text;
-				Assert.NotNull(Field<PictureBox>(form, "pictureBox1").Image);
+				score = Private.Field<Label>(form, "label_score").Text;
+				notes = Private.Field<TextBox>(form, "textBox1").Text;
+				Assert.NotNull(Private.Field<PictureBox>(form, "pictureBox1").Image);
 				form.Close();
 			});
 
@@ -159,9 +148,9 @@ public class ExamTests
 		SetScore("4", "4");
 		Form_Anaysis form = Grade("1", "4");
 
-		Assert.Equal("0", Field<Label>(form, "label_score").Text);
-		Assert.Contains("记账凭证增加失败", Field<TextBox>(form, "textBox1").Text);
-		Assert.NotNull(Field<PictureBox>(form, "pictureBox1").Image);
+		Assert.Equal("0", Private.Field<Label>(form, "label_score").Text);
+		Assert.Contains("记账凭证增加失败", Private.Field<TextBox>(form, "textBox1").Text);
+		Assert.NotNull(Private.Field<PictureBox>(form, "pictureBox1").Image);
 		Assert.Equal("0", Score("4"));
 		form.Close();
 	}
@@ -172,8 +161,8 @@ public class ExamTests
 		SetScore("1", "4");
 		Form_Anaysis form = Grade("6", "1");
 
-		Assert.Equal("0", Field<Label>(form, "label_score").Text);
-		Assert.Equal("", Field<TextBox>(form, "textBox1").Text);
+		Assert.Equal("0", Private.Field<Label>(form, "label_score").Text);
+		Assert.Equal("", Private.Field<TextBox>(form, "textBox1").Text);
 		Assert.Equal("4", Score("1"));
 		form.Close();
 	}
@@ -188,10 +177,10 @@ public class ExamTests
 				Form_Anaysis form = new Form_Anaysis();
 				form.Cpager = paper.ToString();
 				form.Cno = question.ToString();
-				Call(form, "Form_Anaysis_Load", form, EventArgs.Empty);
+				Private.Call(form, "Form_Anaysis_Load", form, EventArgs.Empty);
 
-				Assert.Equal("0", Field<Label>(form, "label_score").Text);
-				Assert.NotEqual("", Field<TextBox>(form, "textBox1").Text);
+				Assert.Equal("0", Private.Field<Label>(form, "label_score").Text);
+				Assert.NotEqual("", Private.Field<TextBox>(form, "textBox1").Text);
 				form.Dispose();
 			}
 		}
@@ -207,7 +196,7 @@ public class ExamTests
 		try
 		{
 			Form_Anaysis form = Grade("2", "7");
-			Call(form, "linkLabel1_LinkClicked", form, null);
+			Private.Call(form, "linkLabel1_LinkClicked", form, null);
 
 			Assert.True(form.IsDisposed);
 			Assert.True(File.Exists(folder + "played.txt"));
@@ -225,29 +214,29 @@ public class ExamTests
 		{
 			Form_Main main = new Form_Main();
 			main.Show();
-			TextBox box = Field<TextBox>(main, "textBox_kemu");
-			Action open = () => Call(main, "button_kemu_Click", main, EventArgs.Empty);
+			TextBox box = Private.Field<TextBox>(main, "textBox_kemu");
+			Action open = () => Private.Call(main, "button_kemu_Click", main, EventArgs.Empty);
 
 			WithDialog<对话框_会计科目>(open, delegate(对话框_会计科目 dialog)
 			{
-				TreeView tree = Field<TreeView>(dialog, "treeView1");
+				TreeView tree = Private.Field<TreeView>(dialog, "treeView1");
 				tree.SelectedNode = tree.Nodes[0].Nodes[0];
-				Field<Button>(dialog, "button2").PerformClick();
+				Private.Field<Button>(dialog, "button2").PerformClick();
 			});
 			Assert.Equal("1001库存现金", box.Text);
 
 			WithDialog<对话框_会计科目>(open, delegate(对话框_会计科目 dialog)
 			{
-				TreeView tree = Field<TreeView>(dialog, "treeView1");
+				TreeView tree = Private.Field<TreeView>(dialog, "treeView1");
 				tree.SelectedNode = tree.Nodes[0].Nodes[1];
-				Field<Button>(dialog, "button3").PerformClick();
+				Private.Field<Button>(dialog, "button3").PerformClick();
 			});
 			Assert.Equal("1001库存现金", box.Text);
 
 			WithDialog<对话框_会计科目>(open, delegate(对话框_会计科目 dialog)
 			{
-				Field<TreeView>(dialog, "treeView1").SelectedNode = null;
-				Field<Button>(dialog, "button2").PerformClick();
+				Private.Field<TreeView>(dialog, "treeView1").SelectedNode = null;
+				Private.Field<Button>(dialog, "button2").PerformClick();
 			});
 			Assert.Equal("1001库存现金", box.Text);
 			main.Close();

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Drawing.Printing;
-using System.Reflection;
 using System.Windows.Forms;
 using VALLEMEX.Common;
 using Xunit;
@@ -27,11 +26,6 @@ public class PrintAbleListViewTests
 			dt.Rows.Add((i + 1).ToString(), scores[i]);
 		}
 		return dt;
-	}
-
-	static void SetField(object target, string name, object value)
-	{
-		typeof(PrintAbleListView).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(target, value);
 	}
 
 	[Fact]
@@ -88,11 +82,11 @@ public class PrintAbleListViewTests
 		}
 		list.BindDataTable(Scores(scores), new string[] { "tno", "tscore" });
 		// The layout that the print menu works out from an A4 page, as its dialog would leave it.
-		SetField(list, "m_nPrintHeight", 969);
-		SetField(list, "m_oHeaderRect", new Rectangle(100, 100, 300, 22));
-		SetField(list, "m_oBodyRect", new Rectangle(100, 124, 300, 911));
-		SetField(list, "m_oTailRect", new Rectangle(100, 1039, 300, 30));
-		PrintDocument doc = (PrintDocument)typeof(PrintAbleListView).GetField("m_oPrintDoc", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(list);
+		Private.SetField(list, "m_nPrintHeight", 969);
+		Private.SetField(list, "m_oHeaderRect", new Rectangle(100, 100, 300, 22));
+		Private.SetField(list, "m_oBodyRect", new Rectangle(100, 124, 300, 911));
+		Private.SetField(list, "m_oTailRect", new Rectangle(100, 1039, 300, 30));
+		PrintDocument doc = Private.Field<PrintDocument>(list, "m_oPrintDoc");
 		PreviewPrintController preview = new PreviewPrintController();
 		doc.PrintController = preview;
 
@@ -100,7 +94,7 @@ public class PrintAbleListViewTests
 
 		int pages = preview.GetPreviewPageInfo().Length;
 		Assert.InRange(pages, 3, 10);
-		Assert.Equal(201, (int)typeof(PrintAbleListView).GetField("m_nCurPrintItem", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(list));
-		Assert.Equal(pages + 1, (int)typeof(PrintAbleListView).GetField("m_nFromPage", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(list));
+		Assert.Equal(201, Private.Field<int>(list, "m_nCurPrintItem"));
+		Assert.Equal(pages + 1, Private.Field<int>(list, "m_nFromPage"));
 	}
 }

@@ -80,19 +80,9 @@ public class UpdaterTests : IDisposable
 		return (bool)check.Invoke(null, new object[] { config });
 	}
 
-	static object Field(object target, string name)
-	{
-		return target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
-	}
-
-	static void Click(UpDateForm form, string handler)
-	{
-		typeof(UpDateForm).GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
-	}
-
 	static TextBox Messages(UpDateForm form)
 	{
-		return (TextBox)Field(form, "txtDownMessage");
+		return Private.Field<TextBox>(form, "txtDownMessage");
 	}
 
 	static void WaitFor(Func<bool> condition)
@@ -200,9 +190,9 @@ public class UpdaterTests : IDisposable
 		{
 			UpDateForm form = new UpDateForm(new UpdateConfig());
 
-			Assert.Equal("http://localhost:8080/", ((ComboBox)Field(form, "cobDownURL")).Text);
+			Assert.Equal("http://localhost:8080/", Private.Field<ComboBox>(form, "cobDownURL").Text);
 			string notes = Encoding.GetEncoding("gb2312").GetString(File.ReadAllBytes(StubServer + "/ReadUpdata.txt"));
-			Assert.Equal(notes, ((TextBox)Field(form, "txtDownText")).Text);
+			Assert.Equal(notes, Private.Field<TextBox>(form, "txtDownText").Text);
 			Assert.Contains("更新说明", notes);
 			form.Dispose();
 		}
@@ -214,10 +204,10 @@ public class UpdaterTests : IDisposable
 		using (new UpdateServer(StubServer))
 		{
 			UpDateForm form = new UpDateForm(new UpdateConfig());
-			Click(form, "btnUpdate_Click");
+			Private.Call(form, "btnUpdate_Click", null, EventArgs.Empty);
 			StopStartedProgram();
 
-			Assert.True((bool)Field(form, "isFinish"));
+			Assert.True(Private.Field<bool>(form, "isFinish"));
 			Assert.Contains("更新完成.", Messages(form).Text);
 			Assert.Equal(File.ReadAllBytes(StubServer + "/考试说明.txt"), File.ReadAllBytes(Install + "考试说明.txt"));
 			Assert.Equal(File.ReadAllBytes(StubServer + "/image/logo.jpg"), File.ReadAllBytes(Install + "image/logo.jpg"));
@@ -233,11 +223,11 @@ public class UpdaterTests : IDisposable
 			UpdateConfig config = new UpdateConfig();
 			config.UpdateFiles.Add(new UpdateFile("缺少的文件.txt"));
 			UpDateForm form = new UpDateForm(config);
-			Click(form, "btnUpdate_Click");
+			Private.Call(form, "btnUpdate_Click", null, EventArgs.Empty);
 			WaitFor(() => Messages(form).Text.Contains("请检查网络"));
 
 			Assert.Contains("更新文件:缺少的文件.txt时发生异常", Messages(form).Text);
-			Assert.Equal("Cancel", Field(form, "nowState").ToString());
+			Assert.Equal("Cancel", Private.Field<object>(form, "nowState").ToString());
 			Assert.Empty(Directory.GetFileSystemEntries(Install + "temp"));
 			Assert.False(File.Exists(Install + "考试说明.txt"));
 		}
@@ -249,15 +239,15 @@ public class UpdaterTests : IDisposable
 		using (new UpdateServer(StubServer))
 		{
 			UpDateForm form = new UpDateForm(new UpdateConfig());
-			AfterFirstFile(form, () => Click(form, "btnInterrupted_Click"));
-			Click(form, "btnUpdate_Click");
+			AfterFirstFile(form, () => Private.Call(form, "btnInterrupted_Click", null, EventArgs.Empty));
+			Private.Call(form, "btnUpdate_Click", null, EventArgs.Empty);
 			WaitFor(() => Messages(form).Text.Contains("更新程序已暂停."));
 
 			Assert.True(File.Exists(Install + "temp/考试说明.txt"));
 			Assert.False(File.Exists(Install + "temp/image/logo.jpg"));
 			Assert.False(File.Exists(Install + "考试说明.txt"));
 
-			Click(form, "btnUpdate_Click");
+			Private.Call(form, "btnUpdate_Click", null, EventArgs.Empty);
 			StopStartedProgram();
 
 			Assert.True(File.Exists(Install + "考试说明.txt"));
@@ -271,8 +261,8 @@ public class UpdaterTests : IDisposable
 		using (new UpdateServer(StubServer))
 		{
 			UpDateForm form = new UpDateForm(new UpdateConfig());
-			AfterFirstFile(form, () => Click(form, "btnCancel_Click"));
-			Click(form, "btnUpdate_Click");
+			AfterFirstFile(form, () => Private.Call(form, "btnCancel_Click", null, EventArgs.Empty));
+			Private.Call(form, "btnUpdate_Click", null, EventArgs.Empty);
 			WaitFor(() => Messages(form).Text.Contains("更新程序已停止."));
 
 			Assert.Empty(Directory.GetFileSystemEntries(Install + "temp"));
