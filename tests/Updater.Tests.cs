@@ -74,6 +74,15 @@ public class UpdaterTests : IDisposable
 		}
 	}
 
+	/// <summary>A folder for the server whose AutoUpdate.xml offers the given version.</summary>
+	static string ServerOffering(string version)
+	{
+		string dir = Path.Combine(Path.GetTempPath(), "update-server-" + version);
+		Directory.CreateDirectory(dir);
+		File.WriteAllText(dir + "/AutoUpdate.xml", File.ReadAllText(StubServer + "/AutoUpdate.xml").Replace("Version=\"1.0.0.1\"", "Version=\"" + version + "\""));
+		return dir;
+	}
+
 	static bool IsNeedUpdate(UpdateConfig config)
 	{
 		MethodInfo check = typeof(UpdateConfig).Assembly.GetType("AutoUpdate.Program").GetMethod("IsNeedUpdate", BindingFlags.NonPublic | BindingFlags.Static);
@@ -146,9 +155,7 @@ public class UpdaterTests : IDisposable
 	[InlineData("1.0.1.0", true)]
 	public void UpdateCheck_ComparesTheProgramsFileVersion(string serverVersion, bool expected)
 	{
-		string dir = Path.Combine(Path.GetTempPath(), "update-server-" + serverVersion);
-		Directory.CreateDirectory(dir);
-		File.WriteAllText(dir + "/AutoUpdate.xml", File.ReadAllText(StubServer + "/AutoUpdate.xml").Replace("Version=\"1.0.0.1\"", "Version=\"" + serverVersion + "\""));
+		string dir = ServerOffering(serverVersion);
 		using (new UpdateServer(dir))
 		{
 			Assert.Equal(expected, IsNeedUpdate(new UpdateConfig()));
@@ -159,9 +166,7 @@ public class UpdaterTests : IDisposable
 	[Fact]
 	public void UpdateCheck_MissingCommonLibrary_NeedsUpdate()
 	{
-		string dir = Path.Combine(Path.GetTempPath(), "update-server-same");
-		Directory.CreateDirectory(dir);
-		File.WriteAllText(dir + "/AutoUpdate.xml", File.ReadAllText(StubServer + "/AutoUpdate.xml").Replace("Version=\"1.0.0.1\"", "Version=\"1.0.0.0\""));
+		string dir = ServerOffering("1.0.0.0");
 		File.Move(Install + "CommonLibrary.dll", Install + "CommonLibrary.dll.bak");
 		try
 		{
