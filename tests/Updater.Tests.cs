@@ -22,6 +22,10 @@ public class UpdaterTests : IDisposable
 
 	public UpdaterTests()
 	{
+		// Each UpDateForm leaves its reader of ReadUpdata.txt open, and Mono keeps the file locked in
+		// this process until that reader is finalized; the program itself opens one window per run.
+		GC.Collect();
+		GC.WaitForPendingFinalizers();
 		Cleanup();
 	}
 
@@ -32,10 +36,6 @@ public class UpdaterTests : IDisposable
 
 	static void Cleanup()
 	{
-		// Each UpDateForm leaves its reader of ReadUpdata.txt open, and Mono keeps the file locked in
-		// this process until that reader is finalized; the program itself opens one window per run.
-		GC.Collect();
-		GC.WaitForPendingFinalizers();
 		File.Delete(Install + "考试说明.txt");
 		File.Delete(Install + "image/logo.jpg");
 		File.Delete(Install + "mbdatafiles/data/kaoshi.db");
