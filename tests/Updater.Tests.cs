@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
@@ -22,10 +23,6 @@ public class UpdaterTests : IDisposable
 
 	public UpdaterTests()
 	{
-		// Each UpDateForm leaves its reader of ReadUpdata.txt open, and Mono keeps the file locked in
-		// this process until that reader is finalized; the program itself opens one window per run.
-		GC.Collect();
-		GC.WaitForPendingFinalizers();
 		Cleanup();
 	}
 
@@ -98,6 +95,15 @@ public class UpdaterTests : IDisposable
 		return Private.Field<TextBox>(form, "txtDownMessage");
 	}
 
+	/// <summary>The files that this process holds open, as /proc lists them.</summary>
+	static string OpenFiles()
+	{
+		Process ls = Process.Start(new ProcessStartInfo("ls", "-l /proc/" + Process.GetCurrentProcess().Id + "/fd") { UseShellExecute = false, RedirectStandardOutput = true });
+		string files = ls.StandardOutput.ReadToEnd();
+		ls.WaitForExit();
+		return files;
+	}
+
 	static void WaitFor(Func<bool> condition)
 	{
 		bool met = condition();
@@ -109,13 +115,13 @@ public class UpdaterTests : IDisposable
 		Assert.True(met);
 	}
 
-	/// <summary>Calls action once, on the worker thread, right after the first file is downloaded.</summary>
-	static void AfterFirstFile(UpDateForm form, Action action)
+	/// <summary>Calls action once, on the worker thread, as soon as the download messages end with the given text.</summary>
+	static void When(UpDateForm form, string message, Action action)
 	{
 		bool done = false;
 		Messages(form).TextChanged += delegate
 		{
-			if (!done && Messages(form).Text.EndsWith("下载完成\r\n"))
+			if (!done && Messages(form).Text.EndsWith(message))
 			{
 				done = true;
 				action();
@@ -243,12 +249,55 @@ public class UpdaterTests : IDisposable
 	}
 
 	[Fact]
+	public void Download_ConnectionDropsMidFile_ReportsIt_ClearsTemp_AndStops()
+	{
+		UpDateForm form;
+		using (new UpdateServer(StubServer))
+		{
+			form = new UpDateForm(new UpdateConfig());
+		}
+		// A server on the same port that sends part of a file's first chunk, then hangs up.
+		TcpListener cutShort = new TcpListener(IPAddress.Loopback, 8080);
+		cutShort.Start();
+		new Thread(delegate()
+		{
+			try
+			{
+				using (TcpClient client = cutShort.AcceptTcpClient())
+				{
+					NetworkStream stream = client.GetStream();
+					stream.Read(new byte[4096], 0, 4096);
+					byte[] reply = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nTransfer-Encoding: chunked\r\n\r\n100\r\npart of it");
+					stream.Write(reply, 0, reply.Length);
+				}
+			}
+			catch (SocketException)
+			{
+				// The test ended before the updater asked for the file.
+			}
+		}).Start();
+		try
+		{
+			Private.Call(form, "btnUpdate_Click", null, EventArgs.Empty);
+			WaitFor(() => Messages(form).Text.Contains("请检查网络"));
+
+			Assert.Contains("更新文件:考试说明.txt时发生异常", Messages(form).Text);
+			Assert.Empty(Directory.GetFileSystemEntries(Install + "temp"));
+			Assert.DoesNotContain("/temp/", OpenFiles());
+		}
+		finally
+		{
+			cutShort.Stop();
+		}
+	}
+
+	[Fact]
 	public void Interrupt_PausesAfterTheCurrentFile_AndDownloadResumes()
 	{
 		using (new UpdateServer(StubServer))
 		{
 			UpDateForm form = new UpDateForm(new UpdateConfig());
-			AfterFirstFile(form, () => Private.Call(form, "btnInterrupted_Click", null, EventArgs.Empty));
+			When(form, "下载完成\r\n", () => Private.Call(form, "btnInterrupted_Click", null, EventArgs.Empty));
 			Private.Call(form, "btnUpdate_Click", null, EventArgs.Empty);
 			WaitFor(() => Messages(form).Text.Contains("更新程序已暂停."));
 
@@ -265,12 +314,31 @@ public class UpdaterTests : IDisposable
 	}
 
 	[Fact]
+	public void Interrupt_DuringTheLastFile_Pauses_AndDownloadResumes()
+	{
+		using (new UpdateServer(StubServer))
+		{
+			UpDateForm form = new UpDateForm(new UpdateConfig());
+			When(form, "开始下载文件:image/logo.jpg\r\n", () => Private.Call(form, "btnInterrupted_Click", null, EventArgs.Empty));
+			Private.Call(form, "btnUpdate_Click", null, EventArgs.Empty);
+			WaitFor(() => Messages(form).Text.Contains("更新程序已暂停."));
+
+			Assert.False(File.Exists(Install + "image/logo.jpg"));
+
+			Private.Call(form, "btnUpdate_Click", null, EventArgs.Empty);
+			StopStartedProgram();
+
+			Assert.True(File.Exists(Install + "image/logo.jpg"));
+		}
+	}
+
+	[Fact]
 	public void Cancel_StopsTheDownload_AndClearsTemp()
 	{
 		using (new UpdateServer(StubServer))
 		{
 			UpDateForm form = new UpDateForm(new UpdateConfig());
-			AfterFirstFile(form, () => Private.Call(form, "btnCancel_Click", null, EventArgs.Empty));
+			When(form, "下载完成\r\n", () => Private.Call(form, "btnCancel_Click", null, EventArgs.Empty));
 			Private.Call(form, "btnUpdate_Click", null, EventArgs.Empty);
 			WaitFor(() => Messages(form).Text.Contains("更新程序已停止."));
 

@@ -80,6 +80,7 @@ namespace AutoUpdate
                 if (sr != null)
                 {
                     this.txtDownText.Text = sr.ReadToEnd();
+                    sr.Close();
                 }
             }
             catch (Exception)
@@ -237,7 +238,8 @@ namespace AutoUpdate
                 }
                 catch (Exception ex)
                 {
-                   
+                    strFrom.Close();
+                    fstrTo.Close();
                     throw (ex);
 
                 }
@@ -261,7 +263,7 @@ namespace AutoUpdate
             //每次读块的尺寸
             int BufferLen = (int)Math.Pow(2, 20) * 5; //5M
             byte[] fileByte = new byte[BufferLen];
-            for (int i = updateFileIndexNow; i < updconfig.UpdateFiles.Count; i++)
+            for (int i = updateFileIndexNow; i < updconfig.UpdateFiles.Count; i = updateFileIndexNow)
             {
                 switch (nowState)
                 {
