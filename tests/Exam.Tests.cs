@@ -3,6 +3,7 @@ using System.Data;
 using System.Data.SQLite;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using VALLEMEX.Common;
@@ -241,5 +242,18 @@ public class ExamTests
 			Assert.Equal("1001库存现金", box.Text);
 			main.Close();
 		});
+	}
+
+	[Fact]
+	public void SubjectPicker_SalesExpenseAndCapitalReserveSubAccountsCarryTheirParentsCode()
+	{
+		TreeView tree = Private.Field<TreeView>(new 对话框_会计科目(), "treeView1");
+		TreeNode[] parents = new TreeNode[] { tree.Nodes[3].Nodes[1], tree.Nodes[5].Nodes[8] };
+
+		Assert.Equal(new[] { "4002资本公积", "6601销售费用" }, parents.Select(parent => parent.Text));
+		foreach (TreeNode parent in parents)
+		{
+			Assert.All(parent.Nodes.Cast<TreeNode>(), account => Assert.StartsWith(parent.Text.Substring(0, 4), account.Text));
+		}
 	}
 }

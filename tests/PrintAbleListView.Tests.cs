@@ -80,6 +80,7 @@ public class PrintAbleListViewTests
 		{
 			scores[i] = "4";
 		}
+		list.Columns.Add("隐藏", 0).Tag = "tscore";
 		list.BindDataTable(Scores(scores), new string[] { "tno", "tscore" });
 		// The layout that the print menu works out from an A4 page, as its dialog would leave it.
 		Private.SetField(list, "m_nPrintHeight", 969);
@@ -89,11 +90,22 @@ public class PrintAbleListViewTests
 		PrintDocument doc = Private.Field<PrintDocument>(list, "m_oPrintDoc");
 		PreviewPrintController preview = new PreviewPrintController();
 		doc.PrintController = preview;
+		int firstPageRows = -1;
+		doc.PrintPage += delegate
+		{
+			if (firstPageRows < 0)
+			{
+				firstPageRows = Private.Field<int>(list, "m_nCurPrintItem");
+			}
+		};
 
 		doc.Print();
 
 		int pages = preview.GetPreviewPageInfo().Length;
 		Assert.InRange(pages, 3, 10);
+		// As many rows as the page count was worked out with: the body less the column header row.
+		int row = list.BodyFont.Height;
+		Assert.Equal((911 - row) / row, firstPageRows);
 		Assert.Equal(201, Private.Field<int>(list, "m_nCurPrintItem"));
 		Assert.Equal(pages + 1, Private.Field<int>(list, "m_nFromPage"));
 	}

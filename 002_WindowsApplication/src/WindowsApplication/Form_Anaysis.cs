@@ -69,6 +69,11 @@ namespace WindowsApplication
 				{
 					components.Dispose();
 				}
+				// The tick or cross read from img/ at load is held until the window goes.
+				if(pictureBox1.Image != null)
+				{
+					pictureBox1.Image.Dispose();
+				}
 			}
 			base.Dispose( disposing );
 		}

@@ -137,6 +137,7 @@ namespace WindowsApplication
 			form.Cpager = comboBox_pager.Text;
 			form.Cno = listView_score.SelectedItems[0].Text;
 			form.ShowDialog(this);
+			form.Dispose();
 			BindScore();
 		}
 

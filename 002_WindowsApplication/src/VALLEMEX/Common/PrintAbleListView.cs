@@ -338,9 +338,8 @@ namespace VALLEMEX.Common
             }
 
 
-            // The limit subtracts the header row height from the body height but compares it with
-            // an absolute top, so the usable space depends on where the body rectangle sits.
-            for (int i = 0; m_nCurPrintItem < Items.Count && (nTop + nItemHeight + rowexpend * nItemFontHeight <= nowBodyRect.Height - rect.Height); ++i)
+            // Rows are drawn while the next one, with its wrap lines, still ends inside the body.
+            for (int i = 0; m_nCurPrintItem < Items.Count && (nTop + nItemHeight + rowexpend * nItemFontHeight <= nowBodyRect.Bottom); ++i)
             {
                 Rectangle itemRect = new Rectangle(nowBodyRect.X, nTop, nowBodyRect.Width, nItemHeight);
                 // The current extra-line count is saved before drawing because DrawListViewItem
@@ -353,9 +352,8 @@ namespace VALLEMEX.Common
                 // wrap line.
                 nTop += nItemHeight + nRowExpend * nItemFontHeight;
 
-                // The page count and ToPage grow when a row crosses the body height, so they are
-                // not fixed once printing starts.
-                if (nTop > nowBodyRect.Height)
+                // A row that ends past the body's bottom adds a page to the count and to ToPage.
+                if (nTop > nowBodyRect.Bottom)
                 {
                     m_nPageCount += 1;
                     m_oPrintDoc.PrinterSettings.ToPage = m_nPageCount;
@@ -481,6 +479,7 @@ namespace VALLEMEX.Common
             sf.LineAlignment = StringAlignment.Center;
 
             g.DrawString(t, f, b, rect, sf);
+            sf.Dispose();
         }
 
         private void RightText(Graphics g, string t, Font f, Brush b, RectangleF rect)
@@ -490,6 +489,7 @@ namespace VALLEMEX.Common
             sf.LineAlignment = StringAlignment.Center;
 
             g.DrawString(t, f, b, rect, sf);
+            sf.Dispose();
         }
 
         private void LeftText(Graphics g, string t, Font f, Brush b, RectangleF rect)
@@ -499,6 +499,7 @@ namespace VALLEMEX.Common
             sf.LineAlignment = StringAlignment.Center;
 
             g.DrawString(t, f, b, rect, sf);
+            sf.Dispose();
         }
 
         private void DrawListViewColumnHeader(Graphics g, Font f, Brush b, Rectangle rect)
@@ -521,17 +522,17 @@ namespace VALLEMEX.Common
                 g.DrawString(Columns[i].Text, f, b, tmp, sf);
                 curLocation.X += Columns[i].Width;
 
-                if (Items.Count > 0)
+                if (m_nCurPrintItem < Items.Count)
                 {
-                    // The first item's width in each column, divided by the column width, guesses
-                    // how many extra lines a row needs. This needs every item to have a subitem
-                    // for every column.
-                    string curValue = Items[0].SubItems[i].Text;  
+                    // The width of the page's first item in each column, divided by the column
+                    // width, guesses how many extra lines its row needs. This needs every item to
+                    // have a subitem for every column.
+                    string curValue = Items[m_nCurPrintItem].SubItems[i].Text;  
                     g.PageUnit = GraphicsUnit.Pixel;
                     SizeF valueSizeH = g.MeasureString(curValue, f);
-                    // Example: text 250 wide in a 100-wide column gives 2 extra lines. The value
-                    // only grows within one header pass.
-                    int strHeight = (int)valueSizeH.Width / Columns[i].Width;
+                    // Example: text 250 wide in a 100-wide column gives 2 extra lines; a hidden,
+                    // zero-width column gives none. The value only grows within one header pass.
+                    int strHeight = Columns[i].Width > 0 ? (int)valueSizeH.Width / Columns[i].Width : 0;
                     rowexpend = strHeight > rowexpend ? strHeight : rowexpend;
                 }
                 else
@@ -542,6 +543,7 @@ namespace VALLEMEX.Common
                 
 
             }
+            sf.Dispose();
         }
 
         private void DrawListViewItem(Graphics g, Font f, Brush b, Rectangle rect)
@@ -584,6 +586,7 @@ namespace VALLEMEX.Common
                     colex = 0;
                 }
             }
+            sf.Dispose();
 
             rowexpend = colex;
 
