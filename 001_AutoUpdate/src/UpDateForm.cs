@@ -217,7 +217,6 @@ namespace AutoUpdate
             int LenTotal = 0;
             //每次读的文件尺寸
             int Len;
-            int ht;
 
             //---------开始读文件和写文件--------
             if (strFrom.CanRead == true)
@@ -230,8 +229,6 @@ namespace AutoUpdate
                     {
                         Len = strFrom.Read(fileByte, 0, fileByte.Length);
                         
-                        
-                        ht = Len + LenTotal;
                         fstrTo.Write(fileByte, 0, Len);
                         LenTotal = Len + LenTotal;
                     } while (Len > 0 && nowState == runState.Run);

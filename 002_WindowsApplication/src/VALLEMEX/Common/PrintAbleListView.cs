@@ -197,8 +197,8 @@ namespace VALLEMEX.Common
             // Rows that fit on a page carrying the column header row: body height minus one header
             // row, divided by one row height. Example: body 600, header font 12, row font 12, line
             // space 3 gives (600-12-3)/15 = 39 rows.
-            int nMaxPageItems = Convert.ToInt32((m_oBodyRect.Height - nTabHeaderHeight - m_nLineSpace)
-                / (nBodyHeardHeight + m_nLineSpace));
+            int nMaxPageItems = (m_oBodyRect.Height - nTabHeaderHeight - m_nLineSpace)
+                / (nBodyHeardHeight + m_nLineSpace);
 
             // An empty list also lands here, so zero items still counts as one page.
             if (nMaxPageItems >= Items.Count)
