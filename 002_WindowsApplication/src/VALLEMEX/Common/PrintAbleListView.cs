@@ -351,13 +351,6 @@ namespace VALLEMEX.Common
                 // The next row starts below this row's base height plus one font height for each
                 // wrap line.
                 nTop += nItemHeight + nRowExpend * nItemFontHeight;
-
-                // A row that ends past the body's bottom adds a page to the count and to ToPage.
-                if (nTop > nowBodyRect.Bottom)
-                {
-                    m_nPageCount += 1;
-                    m_oPrintDoc.PrinterSettings.ToPage = m_nPageCount;
-                }
             }
         }
 
